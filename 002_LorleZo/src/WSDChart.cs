@@ -291,6 +291,7 @@ namespace LorleZo
 
         private void chkRecord_CheckedChanged(object sender, EventArgs e)
         {
+            _isRecord = chkRecord.Checked;
             try
             {
                 OnRecordChanged(this, e);
