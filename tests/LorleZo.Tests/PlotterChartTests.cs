@@ -3,6 +3,9 @@ using System.Drawing;
 using LorleZo.GraphLib;
 using Xunit;
 
+// Mono's Windows Forms wants its controls made on one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LorleZo.Tests
 {
     public class PlotterChartTests
