@@ -88,8 +88,9 @@ namespace LorleZo
             Sensor sensor = sensors[i];
             DateTime now = DateTime.Now;
             string time = now.ToString("HH:mm");
-            bool newDay = sensor.Log_date != now.ToString("yyyy-MM-dd");
-            sensor.Log_date = now.ToString("yyyy-MM-dd");
+            string today = now.ToString("yyyy-MM-dd");
+            bool newDay = sensor.Log_date != today;
+            sensor.Log_date = today;
             if (newDay || wd > sensor.MAX_WD) { sensor.MAX_WD = wd; sensor.MAX_WD_TIME = time; }
             if (newDay || wd < sensor.MIN_WD) { sensor.MIN_WD = wd; sensor.MIN_WD_TIME = time; }
             if (newDay || sd > sensor.MAX_SD) { sensor.MAX_SD = sd; sensor.MAX_SD_TIME = time; }
