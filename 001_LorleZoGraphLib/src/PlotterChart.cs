@@ -289,10 +289,12 @@ namespace LorleZo.GraphLib
                 //计算纵轴的范围
                 if (scaleMode == ScaleMode.Relative)
                 {
-                    // Adds 20% above the highest reading and takes 20% off the lowest, so 50 and
-                    // 20 give a range of 16..60.
-                    MAXValue = GetHighestValue()*1.2;
-                    MINValue = GetLowestValue()*0.8;
+                    // Adds 20% of the highest reading's size above it and takes 20% of the
+                    // lowest's size below it, so 50 and 20 give 16..60 and -5 and -20 give -24..0.
+                    // Readings all at zero get -1..1.
+                    MAXValue = GetHighestValue() + Math.Abs(GetHighestValue())*0.2;
+                    MINValue = GetLowestValue() - Math.Abs(GetLowestValue())*0.2;
+                    if (MAXValue == MINValue) { MAXValue += 1; MINValue -= 1; }
                 }
                 // All channels share one base time, so lines from the same paint share an x
                 // origin.
@@ -380,11 +382,14 @@ namespace LorleZo.GraphLib
             }
 
             //绘制当前位置的读数
-            g.DrawString(
+            using (Font readoutFont = new Font("宋体",10))
+            {
+                g.DrawString(
                 String.Format("{0}{1}", Math.Round(CalcValue(curY), 1), plotterChartStyle.Unit),
-                new Font("宋体",10), 
-                new SolidBrush(Color.Gold), 
+                readoutFont, 
+                Brushes.Gold, 
                 10,this.Height-15 );
+            }
 
             if (plotterChartStyle.ShowVerticalScale)
             {
@@ -405,7 +410,7 @@ namespace LorleZo.GraphLib
                     bigint=15;
                 }
                 //绘制中轴线
-                g.DrawLine(new Pen(Color.Gold),this.Width/2,0,this.Width/2,this.Height);
+                g.DrawLine(Pens.Gold,this.Width/2,0,this.Width/2,this.Height);
                 //绘制垂直刻度线
                 for (int y = 0; y < MAXValue-MINValue; y ++) 
                 {
@@ -413,21 +418,27 @@ namespace LorleZo.GraphLib
                     // hits zero when MAXValue is a whole number.
                     if((MAXValue-y)%bigint==0) //绘制大刻度线和数字
                     {
-                        g.DrawLine(new Pen(Color.Gold),this.Width/2-6,CalcVerticalPosition(MAXValue-y),this.Width/2+6,CalcVerticalPosition(MAXValue-y));
-                        g.DrawString((MAXValue-y).ToString(),new Font("宋体",9),new SolidBrush(Color.GhostWhite),this.Width/2+6,CalcVerticalPosition(MAXValue-y)-5);
+                        g.DrawLine(Pens.Gold,this.Width/2-6,CalcVerticalPosition(MAXValue-y),this.Width/2+6,CalcVerticalPosition(MAXValue-y));
+                        using (Font scaleFont = new Font("宋体",9))
+                        {
+                            g.DrawString((MAXValue-y).ToString(),scaleFont,Brushes.GhostWhite,this.Width/2+6,CalcVerticalPosition(MAXValue-y)-5);
+                        }
                     }
                     else if((MAXValue-y)%micrint==0) //小刻度
                     {
-                        g.DrawLine(new Pen(Color.Gold),this.Width/2-4,CalcVerticalPosition(MAXValue-y),this.Width/2+4,CalcVerticalPosition(MAXValue-y));
+                        g.DrawLine(Pens.Gold,this.Width/2-4,CalcVerticalPosition(MAXValue-y),this.Width/2+4,CalcVerticalPosition(MAXValue-y));
                     }
                     
                 }
 
-                g.DrawString(
+                using (Font unitFont = new Font("宋体",10))
+                {
+                    g.DrawString(
                 String.Format("({0})", plotterChartStyle.Unit),
-                new Font("宋体",10), 
-                new SolidBrush(Color.Blue), 
+                unitFont, 
+                Brushes.Blue, 
                 this.Width/2+20,5 );
+                }
             }
         }
 

@@ -49,6 +49,19 @@ namespace LorleZo.Tests
             Draw(chart);
             Assert.Equal(60.0, chart.MaxValue, 6);
             Assert.Equal(16.0, chart.MinValue, 6);
+
+            // Readings below zero stay inside the range, and readings all at zero still get one.
+            chart = new PlotterChart();
+            chart.ScaleMode = ScaleMode.Relative;
+            chart.AddValue(new[] { 0, 1 }, new[] { -5.0, -20.0 }, now);
+            Draw(chart);
+            Assert.Equal(0.0, chart.MaxValue, 6);
+            Assert.Equal(-24.0, chart.MinValue, 6);
+            chart = new PlotterChart();
+            chart.ScaleMode = ScaleMode.Relative;
+            chart.AddValue(new[] { 0 }, new[] { 0.0 }, now);
+            Draw(chart);
+            Assert.True(chart.MaxValue > 0 && chart.MinValue < 0);
         }
     }
 }
