@@ -292,8 +292,10 @@ namespace LorleZo.GraphLib
                     // Adds 20% of the highest reading's size above it and takes 20% of the
                     // lowest's size below it, so 50 and 20 give 16..60 and -5 and -20 give -24..0.
                     // Readings all at zero get -1..1.
-                    MAXValue = GetHighestValue() + Math.Abs(GetHighestValue())*0.2;
-                    MINValue = GetLowestValue() - Math.Abs(GetLowestValue())*0.2;
+                    double highest = GetHighestValue();
+                    double lowest = GetLowestValue();
+                    MAXValue = highest + Math.Abs(highest)*0.2;
+                    MINValue = lowest - Math.Abs(lowest)*0.2;
                     if (MAXValue == MINValue) { MAXValue += 1; MINValue -= 1; }
                 }
                 // All channels share one base time, so lines from the same paint share an x
