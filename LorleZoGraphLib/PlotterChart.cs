@@ -172,12 +172,12 @@ namespace LorleZo.GraphLib
         {
             for (int i = 0; i < idxs.Length; i++)
             {
-                List<VDPoint> II = (List<VDPoint>)channelDrawValues[idxs[i]];
+                List<VDPoint> drawValues = (List<VDPoint>)channelDrawValues[idxs[i]];
                 // The newest reading goes to index 0, so drawing walks from newest at the right
                 // edge to oldest.
-                II.Insert(0, new VDPoint(values[i], datetime));
+                drawValues.Insert(0, new VDPoint(values[i], datetime));
                 // Drops one oldest reading per insert once the list passes 1024.
-                if (II.Count > MAX_VALUE_COUNT) II.RemoveAt(MAX_VALUE_COUNT);
+                if (drawValues.Count > MAX_VALUE_COUNT) drawValues.RemoveAt(MAX_VALUE_COUNT);
             }
 
             // Advances once per call, not once per channel. The modulo applies only above 16, so
@@ -239,12 +239,12 @@ namespace LorleZo.GraphLib
 
             for (int j = 0; j < channelNumber; j++)
             {
-                List<VDPoint> II = (List<VDPoint>)channelDrawValues[j];
+                List<VDPoint> drawValues = (List<VDPoint>)channelDrawValues[j];
                 
-                for (int i = 0; i < visibleValues && i < II.Count; i++)
+                for (int i = 0; i < visibleValues && i < drawValues.Count; i++)
                 {
-                    if (II[i].Value > highest)
-                        highest = II[i].Value;
+                    if (drawValues[i].Value > highest)
+                        highest = drawValues[i].Value;
                 }
 
             }
@@ -259,11 +259,11 @@ namespace LorleZo.GraphLib
 
             for (int j = 0; j < channelNumber; j++)
             {
-                List<VDPoint> II = (List<VDPoint>)channelDrawValues[j] ;
-                for (int i = 0; i < visibleValues && i < II.Count; i++)
+                List<VDPoint> drawValues = (List<VDPoint>)channelDrawValues[j] ;
+                for (int i = 0; i < visibleValues && i < drawValues.Count; i++)
                 {
-                    if (II[i].Value < lowest)
-                        lowest = II[i].Value;
+                    if (drawValues[i].Value < lowest)
+                        lowest = drawValues[i].Value;
                 }
 
             }
@@ -282,7 +282,6 @@ namespace LorleZo.GraphLib
                 return;
             else
             {
-                List<VDPoint> II = null;
                 // Number of readings that fit at valueSpacing pixels; it also bounds the min/max
                 // scan.
                 visibleValues = Width / valueSpacing;
@@ -306,22 +305,22 @@ namespace LorleZo.GraphLib
                     if (channelVisible[c])
                     {
 
-                        II = (List<VDPoint>) channelDrawValues[c];
+                        List<VDPoint> drawValues = (List<VDPoint>) channelDrawValues[c];
                         Point prevPoint = new Point();
                         Point curPoint = new Point();
-                        for (int i = 0; i < visibleValues && i < II.Count; i++)
+                        for (int i = 0; i < visibleValues && i < drawValues.Count; i++)
                         {
                         
                             // The first point only seeds prevPoint, so a channel with a single
                             // reading draws nothing.
                             if( i == 0)
                             {    //计算实际点的位置
-                                prevPoint.X = CalcHorizontalPosition(II[i].Datetime, calcTime);
-                                prevPoint.Y = CalcVerticalPosition(II[i].Value);
+                                prevPoint.X = CalcHorizontalPosition(drawValues[i].Datetime, calcTime);
+                                prevPoint.Y = CalcVerticalPosition(drawValues[i].Value);
                                 continue;
                             }
-                            curPoint.X = CalcHorizontalPosition(II[i].Datetime, calcTime);
-                            curPoint.Y = CalcVerticalPosition(II[i].Value);
+                            curPoint.X = CalcHorizontalPosition(drawValues[i].Datetime, calcTime);
+                            curPoint.Y = CalcVerticalPosition(drawValues[i].Value);
                             // Pens are indexed by channel, so ChartLinePens needs channelNumber
                             // entries.
                             g.DrawLine(plotterChartStyle.ChartLinePens[c].Pen, prevPoint, curPoint);
@@ -396,20 +395,20 @@ namespace LorleZo.GraphLib
             if (plotterChartStyle.ShowVerticalScale)
             {
                 //一般根据屏幕的高度以及Max,Min的范围来确定刻度
-                double every=this.Height/(MAXValue-MINValue);
-                int micrint=1; //小刻度
-                int bigint=5; //大刻度
-                // Pixels per unit of value. Below 4.2, minor ticks fall every 2 with labels every
-                // 10, and below 2.0 every 3 and 15. Height 123 over 10..60 gives 2.46.
-                if(every<4.2 && every>=2.0)
+                double pixelsPerUnit=this.Height/(MAXValue-MINValue);
+                int minorTickStep=1; //小刻度
+                int majorTickStep=5; //大刻度
+                // Below 4.2, minor ticks fall every 2 with labels every 10, and below 2.0 every 3
+                // and 15. Height 123 over 10..60 gives 2.46.
+                if(pixelsPerUnit<4.2 && pixelsPerUnit>=2.0)
                 {
-                    micrint=2;
-                    bigint=10;
+                    minorTickStep=2;
+                    majorTickStep=10;
                 }
-                else if(every<2.0)
+                else if(pixelsPerUnit<2.0)
                 {
-                    micrint=3;
-                    bigint=15;
+                    minorTickStep=3;
+                    majorTickStep=15;
                 }
                 //绘制中轴线
                 g.DrawLine(Pens.Gold,this.Width/2,0,this.Width/2,this.Height);
@@ -418,7 +417,7 @@ namespace LorleZo.GraphLib
                 {
                     // Steps whole units down from MAXValue. The remainder test on doubles only
                     // hits zero when MAXValue is a whole number.
-                    if((MAXValue-y)%bigint==0) //绘制大刻度线和数字
+                    if((MAXValue-y)%majorTickStep==0) //绘制大刻度线和数字
                     {
                         g.DrawLine(Pens.Gold,this.Width/2-6,CalcVerticalPosition(MAXValue-y),this.Width/2+6,CalcVerticalPosition(MAXValue-y));
                         using (Font scaleFont = new Font("宋体",9))
@@ -426,7 +425,7 @@ namespace LorleZo.GraphLib
                             g.DrawString((MAXValue-y).ToString(),scaleFont,Brushes.GhostWhite,this.Width/2+6,CalcVerticalPosition(MAXValue-y)-5);
                         }
                     }
-                    else if((MAXValue-y)%micrint==0) //小刻度
+                    else if((MAXValue-y)%minorTickStep==0) //小刻度
                     {
                         g.DrawLine(Pens.Gold,this.Width/2-4,CalcVerticalPosition(MAXValue-y),this.Width/2+4,CalcVerticalPosition(MAXValue-y));
                     }
