@@ -154,8 +154,7 @@ namespace LorleZo.GraphLib
 
                 for (int i = 0; i < channelNumber; i++)
                 {
-                    List<VDPoint> drawValues = new List<VDPoint>(MAX_VALUE_COUNT);
-                    channelDrawValues.Add(drawValues);
+                    channelDrawValues.Add(new List<VDPoint>(MAX_VALUE_COUNT));
                     channelVisible[i] = true;
                 }
 
@@ -192,8 +191,7 @@ namespace LorleZo.GraphLib
             TimeSpan timespan = curtime.Subtract(datetime);
             // Age is scaled to pixels back from the right edge; a reading 30 s old lands at
             // Width-30 with both spacings at 5. The division truncates after the multiply.
-            int hor = this.Width - valueSpacing * System.Convert.ToInt32(timespan.TotalSeconds) / this.timeInterval;
-            return hor;
+            return this.Width - valueSpacing * System.Convert.ToInt32(timespan.TotalSeconds) / this.timeInterval;
         }
 
         private DateTime CalcDateTime(int horPos)
@@ -201,28 +199,22 @@ namespace LorleZo.GraphLib
             // Inverse of CalcHorizontalPosition, but measured from DateTime.Now at call time and
             // truncated to whole seconds.
             int timeSpan = timeInterval*(this.Width - horPos)/valueSpacing;
-            return System.DateTime.Now.AddSeconds((double) -timeSpan);
+            return System.DateTime.Now.AddSeconds(-timeSpan);
         }
 
         private int CalcVerticalPosition(double value)
         {
-            double verPos = 0;
-
             // MINValue maps to the bottom edge and MAXValue to the top. With Height 123 and a
             // range of 10..60, a value of 35 gives 61.5, which rounds to 62. Equal bounds give a
             // non-finite result, and Convert.ToInt32 throws.
-            verPos = ((value - MINValue) * this.Height) / (MAXValue - MINValue);
+            double verPos = ((value - MINValue) * this.Height) / (MAXValue - MINValue);
             verPos = Height - verPos;
-            int ver = Convert.ToInt32(Math.Round(verPos));
-
-            return ver;
+            return Convert.ToInt32(Math.Round(verPos));
         }
 
         private double CalcValue(int verPos)
         {
-            double dblVal = 0;
-
-            dblVal = Height - verPos;
+            double dblVal = Height - verPos;
             // Inverse of CalcVerticalPosition: y=0 gives MaxValue and y=Height gives MinValue.
             dblVal = (dblVal * (MaxValue - MinValue)) / Height + MinValue;
             return dblVal;
